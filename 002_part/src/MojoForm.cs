@@ -93,4 +93,7 @@ public class MojoForm : Form, INeedEngine {
 	void INeedEngine.SetEngine(VsaEngine e) {
 		engine=e;
 	}
+	public static void Main() {
+		Application.Run(new MojoForm());
+	}
 }
