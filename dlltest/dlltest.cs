@@ -9,7 +9,7 @@ using Microsoft.JScript.Vsa;
 public class ChordScope : GlobalScope
 {
 	public static object mojo;
-	public ChordScope(GlobalScope d) : base((GlobalScope)d, d.engine)
+	public ChordScope(GlobalScope parent) : base(parent, parent.engine)
 	{
 	}
 	public object RunChordScript()
@@ -32,14 +32,14 @@ public class ChordScope : GlobalScope
 }
 public class Launcher
 {
-	public static void Main(string[] d)
+	public static void Main(string[] args)
 	{
-		GlobalScope e = (GlobalScope)VsaEngine.CreateEngineAndGetGlobalScope(true, new string[] { "mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", "LibMojo, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null" });
-		ChordScope f = new ChordScope(e);
+		GlobalScope globalScope = VsaEngine.CreateEngineAndGetGlobalScope(true, new string[] { "mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", "LibMojo, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null" });
+		ChordScope scope = new ChordScope(globalScope);
 		// The scope must be on the engine's stack before the call, since its late-bound lookups
 		// resolve against the current scope.
-		e.engine.PushScriptObject((ScriptObject)f);
-		f.RunChordScript();
-		e.engine.PopScriptObject();
+		globalScope.engine.PushScriptObject(scope);
+		scope.RunChordScript();
+		globalScope.engine.PopScriptObject();
 	}
 }
