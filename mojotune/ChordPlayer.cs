@@ -4,7 +4,7 @@ public class ChordPlayer : Microsoft.JScript.GlobalScope {
     public static object ch;
     public ChordPlayer(Microsoft.JScript.GlobalScope parent) : base(parent, parent.engine) {
     }
-    public void g() {
+    public void LoadMojo() {
         LibMojo.Chords chords = new LibMojo.Chords();
         ((Microsoft.JScript.INeedEngine)chords).SetEngine(engine);
         mojo = chords.getInstance();
