@@ -18,11 +18,10 @@ public class MojoForm : Form, INeedEngine {
 	public object mojo;
 	[NonSerialized]
 	private VsaEngine engine;
-	private void f() {
-		MojoForm that;that=(this);
+	private void loadMojo() {
 		Chords chords=new Chords();
 		((INeedEngine)chords).SetEngine(VsaEngine.CreateEngine());
-		that.mojo=chords.getInstance();
+		this.mojo=chords.getInstance();
 	}
 	/// <summary>
 	/// Late-bound lookup of mojo.guitar, then a call to its printChord(chord, "tab"). The members
@@ -45,11 +44,11 @@ public class MojoForm : Form, INeedEngine {
 	public MojoForm():base() {
 		// This must run before the initial chord is rendered below, because guitarChord reads mojo
 		// and mojo is only set here.
-		f();
-		((Form)this).Text="Mojotune chords";
-		((Form)this).ClientSize=new Size(300,180);
-		((Form)this).StartPosition=FormStartPosition.CenterScreen;
-		((Form)this).Icon=new Icon("mojo.ico");
+		loadMojo();
+		this.Text="Mojotune chords";
+		this.ClientSize=new Size(300,180);
+		this.StartPosition=FormStartPosition.CenterScreen;
+		this.Icon=new Icon("mojo.ico");
 		this.lbl=new Label();
 		((Control)(lbl)).Location=new Point(10,12);
 		((Control)(lbl)).Size=new Size(100,20);
